@@ -12,7 +12,7 @@ internal class EntryPoint : BasePlugin
     private Harmony? _harmony;
     public override void Load()
     {
-        ChaseLogger.Message("Applying patches");
+        Logger.Message("Applying patches");
         _harmony = new Harmony("com.cymetia.PersistentChatMenu");
         _harmony.PatchAll();
     }

@@ -1,6 +1,6 @@
 namespace PersistentChatMenu;
 
-internal static class ChaseLogger
+internal static class Logger
 {
     public static void Message(string message) => System.Console.WriteLine($"[PersistentChatMenu] {message}");
 }
